@@ -108,6 +108,15 @@ public class AuditionStudio : MonoBehaviour
 		Invoke("TeacherStep2",1.8f);
 
 	}
+
+	void TeacherStep2()
+	{
+		GameObject.Find("Teacher1").GetComponent<Animator>().enabled =true;
+		GameObject.Find("Teacher1").GetComponent<Animator>().Play("TeacherHand2");
+		GameObject.Find("task").GetComponent<AudioSource>().Play();
+		GameObject.Find("ParticleDance").GetComponent<ParticleSystem>().Play();
+		Invoke("TeacherIdle3",2.4f);
+	}
 	
 	void TeacherIdle3()
 	{
@@ -152,6 +161,15 @@ public class AuditionStudio : MonoBehaviour
 		GameObject.Find("Student11").GetComponent<Animator>().enabled =true;
 		GameObject.Find("Student11").GetComponent<Animator>().Play("StudentIdle");
 		Invoke("TeacherStep3",1.4f);
+	}
+
+	void TeacherStep3()
+	{
+		GameObject.Find("Teacher1").GetComponent<Animator>().enabled =true;
+		GameObject.Find("Teacher1").GetComponent<Animator>().Play("TeacherHand3");
+		GameObject.Find("task").GetComponent<AudioSource>().Play();
+		GameObject.Find("ParticleDance").GetComponent<ParticleSystem>().Play();
+		Invoke("TeacherIdle4",2.4f);
 	}
 	
 	void TeacherIdle4()

@@ -712,7 +712,7 @@ public class FinalScene2 : MonoBehaviour
     }
     void Rate()
     {
-        
+        FindObjectOfType<RateUSDailouge>().ShowCallOut();
     }
 
 
