@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -37,7 +38,19 @@ public abstract class Game
         Engine.FlushLoad();
     }
 
+    /// <summary>Presses the keypad's keys, one click each.</summary>
+    protected void Type(params string[] keys)
+    {
+        foreach (var key in keys) Do("click " + key + " OnAlphasClick");
+    }
+
+    /// <summary>The objects that Instantiate made.</summary>
+    protected static GameObject[] Clones() => Engine.Objects.Where(o => o.name.EndsWith("(Clone)")).ToArray();
+
     protected static GameObject Find(string name) => GameObject.Find(name);
+
+    /// <summary>The first object of that name, active or not (Find would make an active one).</summary>
+    protected static GameObject Named(string name) => Engine.Objects.First(o => o.name == name);
 
     protected static T Get<T>(string name) => GameObject.Find(name).GetComponent<T>();
 }
