@@ -1,6 +1,6 @@
 // Plain stand-in for the billing service (InAppController), an outside service that is not
 // rebuilt here. It always answers unpaid: a purchase is logged as not paid and changes nothing,
-// and a restore restores nothing.
+// and a restore restores nothing. Left out: any store, product list or receipt.
 using UnityEngine;
 
 public class InAppController

@@ -19,7 +19,6 @@ public static class iTween
 
     public enum LoopType
     {
-        none,
         pingPong,
     }
 

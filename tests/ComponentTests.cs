@@ -95,7 +95,7 @@ public class ComponentTests : Game
         Input.SetAxis("Horizontal", -0.5f);
         Do("wait 0.04");
         Assert.Equal(180f, motion.transform.localEulerAngles.y);
-        Assert.Equal(0.5f, motion.GetComponent<Animator>().GetFloat("Forward"));
+        Assert.Equal(0.5f, motion.GetComponent<Animator>().floats["Forward"]);
         Input.SetAxis("Horizontal", 0f);
         Do("wait 0.04");
         Assert.Equal(180f, motion.transform.localEulerAngles.y);

@@ -22,7 +22,7 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        readonly Dictionary<string, float> floats = new Dictionary<string, float>();
+        internal readonly Dictionary<string, float> floats = new Dictionary<string, float>();
 
         /// <summary>The state last played.</summary>
         internal string state;
@@ -30,8 +30,6 @@ namespace UnityEngine
         public void Play(string stateName) => state = stateName;
 
         public void SetFloat(string name, float value) => floats[name] = value;
-
-        public float GetFloat(string name) => floats.TryGetValue(name, out var value) ? value : 0f;
     }
 
     public class ParticleSystem : Component

@@ -15,16 +15,15 @@ namespace UnityEngine
 
         public static implicit operator bool(Object o) => o is not null && !o.destroyed;
 
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+        public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
         {
-            var source = original as GameObject ?? (original as Component).gameObject;
-            var copy = GameObject.Copy(source, null);
-            copy.name = source.name + "(Clone)";
+            var copy = GameObject.Copy(original, null);
+            copy.name = original.name + "(Clone)";
             copy.transform.position = position;
             copy.transform.localRotation = rotation;
             if (!Engine.Loading && copy.activeInHierarchy)
                 foreach (var s in copy.ScriptsBelow()) s.Wake();
-            return copy as T;
+            return copy;
         }
 
         public static void Destroy(Object obj)
@@ -35,7 +34,7 @@ namespace UnityEngine
 
         public static void DontDestroyOnLoad(Object target)
         {
-            (target as GameObject ?? (target as Component).gameObject).Root.persistent = true;
+            ((GameObject)target).Root.persistent = true;
         }
 
         public static T FindObjectOfType<T>() where T : Object

@@ -30,7 +30,6 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None,
         Escape,
     }
 
