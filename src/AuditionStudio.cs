@@ -115,7 +115,6 @@ public class AuditionStudio : MonoBehaviour
 		GameObject.Find("Teacher1").GetComponent<Animator>().Play("TeacherHand2");
 		GameObject.Find("task").GetComponent<AudioSource>().Play();
 		GameObject.Find("ParticleDance").GetComponent<ParticleSystem>().Play();
-		Invoke("TeacherIdle3",2.4f);
 	}
 	
 	void TeacherIdle3()
@@ -169,7 +168,6 @@ public class AuditionStudio : MonoBehaviour
 		GameObject.Find("Teacher1").GetComponent<Animator>().Play("TeacherHand3");
 		GameObject.Find("task").GetComponent<AudioSource>().Play();
 		GameObject.Find("ParticleDance").GetComponent<ParticleSystem>().Play();
-		Invoke("TeacherIdle4",2.4f);
 	}
 	
 	void TeacherIdle4()
