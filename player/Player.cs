@@ -20,7 +20,13 @@ public class Player
         "SOLROVIOLoading", "Dressing", "MakeUp", "DanceStudio", "Dancing", "FinalDance", "FinalScene",
     };
 
-    static readonly Type[] Doll = { typeof(AnimBallet), typeof(AnimCasual) };
+    /// <summary>The dance dolls, each holding its own Doll1 with its dance's step chain (none for hip-hop and cheerleader).</summary>
+    static readonly (string name, Type chain)[] Dolls =
+    {
+        ("DollPartyDance", typeof(AnimCasual)), ("DollHipHopDance", null), ("DollWesternDance", typeof(AnimCasual)),
+        ("DollRoyalDance", typeof(AnimCasual)), ("DollFilmDance", typeof(AnimCasual)), ("DollBalletDance", typeof(AnimBallet)),
+        ("DollCasualDance", typeof(AnimCasual)), ("DollCheerLeader", null),
+    };
 
     static readonly string[] Keys = "ABCDEFGHIJKLMNOPQRSTUV".Select(c => c.ToString())
         .Concat(new[] { "w", "X", "Y", "Z" })
@@ -42,9 +48,9 @@ public class Player
         ["SOLROVIOLoading"] = new[] { ("Loading", new[] { typeof(Loading) }) },
         ["Dressing"] = new[] { ("Dressing", new[] { typeof(Dressing) }) },
         ["MakeUp"] = new[] { ("MakeUp", new[] { typeof(MakeUp) }), ("OfferWall", new[] { typeof(OfferWall) }) },
-        ["DanceStudio"] = new[] { ("DanceStudio", new[] { typeof(DanceStudio) }), ("Doll1", Doll) },
-        ["Dancing"] = new[] { ("Dancing", new[] { typeof(Dancing) }), ("Doll1", Doll) },
-        ["FinalDance"] = new[] { ("FinalDance", new[] { typeof(FinalDance) }), ("Doll1", Doll) },
+        ["DanceStudio"] = new[] { ("DanceStudio", new[] { typeof(DanceStudio) }) },
+        ["Dancing"] = new[] { ("Dancing", new[] { typeof(Dancing) }) },
+        ["FinalDance"] = new[] { ("FinalDance", new[] { typeof(FinalDance) }) },
         ["FinalScene"] = new[]
         {
             ("FinalScene", new[] { typeof(FinalScene2), typeof(FinalScene), typeof(LastScene) }),
@@ -52,13 +58,36 @@ public class Player
         },
     };
 
-    /// <summary>A new run of the game, at scene 0.</summary>
-    public Player()
+    /// <summary>
+    /// What the scene authored beside the scripts, given the objects that carry them: groups, and the
+    /// start states that a script changes later (buttons it enables, objects it grows from nothing).
+    /// </summary>
+    static readonly Dictionary<string, Action<GameObject[]>> Authored = new Dictionary<string, Action<GameObject[]>>
+    {
+        ["MainMenu"] = o => { Child(o[1], "s_bg"); Child(o[1], "s_bg2"); },
+        ["Scene3"] = o =>
+        {
+            Inactive("Countries").transform.localPosition = new Vector3(-17.95f, 0f);
+            Inactive("Dances").transform.localPosition = new Vector3(-11.93f, -0.8f);
+            Off("Next1", "Next2", "Back1", "Back2");
+        },
+        ["Letter"] = o => { Off("SKIP", "Letter1"); Shrunk("DB1", "LetterShow"); },
+        ["AuditionStudio"] = o => { Off("SKIP", "Btn1", "Btn2", "Btn3"); Shrunk("DB", "LevelBgF", "LevelBgS"); },
+        ["Dressing"] = o => { NotInteractable("Btn1", "Btn2", "Btn3"); Shrunk("DB1", "NotCoins"); Bars("Dress", 11, 8, 12); },
+        ["MakeUp"] = o => { Shrunk("NotCoins"); Bars("Btn", 8, 8, 6, 8, 6, 6); },
+        ["DanceStudio"] = o => { Off("Skip2"); NotInteractable("Btn1", "Btn2", "Btn3", "Btn4", "Btn5", "Btn6"); Shrunk("DB1", "DB2"); DanceDolls(); },
+        ["Dancing"] = o => DanceDolls(),
+        ["FinalDance"] = o => DanceDolls(),
+        ["FinalScene"] = o => { Shrunk("DB3", "Certificate", "RateUs"); new GameObject("Doll2"); },
+    };
+
+    /// <summary>A new run of the game, at the named scene (MainMenu, scene 0, when none is named).</summary>
+    public Player(string scene = "MainMenu")
     {
         Engine.Reset();
         Engine.BuildList = BuildList;
         Engine.BuildScene = Build;
-        Engine.RequestLoad(0);
+        Engine.RequestLoad(scene);
         Engine.FlushLoad();
     }
 
@@ -67,12 +96,7 @@ public class Player
         Console.WriteLine("Loaded scene " + scene);
         var table = Scenes[scene];
         var objects = table.Select(entry => new GameObject(entry.name)).ToArray();
-        if (scene == "Scene3")
-        {
-            Inactive("Countries").transform.localPosition = new Vector3(-17.95f, 0f);
-            Inactive("Dances").transform.localPosition = new Vector3(-11.93f, -0.8f);
-        }
-        if (scene == "FinalScene") objects[1].transform.localScale = new Vector3(0f, 0f, 0f);
+        if (Authored.TryGetValue(scene, out var authored)) authored(objects);
         for (int i = 0; i < table.Length; i++)
             foreach (var type in table[i].scripts)
             {
@@ -101,6 +125,53 @@ public class Player
             if (field.FieldType == typeof(GameObject)) field.SetValue(script, Named(field.Name));
             else if (field.FieldType == typeof(AudioClip)) field.SetValue(script, new AudioClip { name = field.Name });
             else if (typeof(Component).IsAssignableFrom(field.FieldType)) field.SetValue(script, Named(field.Name).GetComponent(field.FieldType));
+        }
+    }
+
+    static GameObject Child(GameObject parent, string name)
+    {
+        var child = new GameObject(name);
+        child.transform.parent = parent.transform;
+        return child;
+    }
+
+    static void Off(params string[] buttons)
+    {
+        foreach (var name in buttons) GameObject.Find(name).GetComponent<tk2dButton>().enabled = false;
+    }
+
+    static void NotInteractable(params string[] buttons)
+    {
+        foreach (var name in buttons) GameObject.Find(name).GetComponent<Button>().interactable = false;
+    }
+
+    static void Shrunk(params string[] names)
+    {
+        foreach (var name in names) GameObject.Find(name).transform.localScale = new Vector3(0f, 0f, 0f);
+    }
+
+    /// <summary>Item bars named prefix1, prefix2…, hidden, each with its own slots D1…Dn, lock2…n and Price2…n, locked.</summary>
+    static void Bars(string prefix, params int[] slots)
+    {
+        for (int bar = 0; bar < slots.Length; bar++)
+        {
+            var group = Inactive(prefix + (bar + 1));
+            Child(group, "D1");
+            for (int i = 2; i <= slots[bar]; i++)
+            {
+                Child(group, "D" + i).GetComponent<Button>().interactable = false;
+                Child(group, "lock" + i);
+                Child(group, "Price" + i);
+            }
+        }
+    }
+
+    static void DanceDolls()
+    {
+        foreach (var (name, chain) in Dolls)
+        {
+            var doll = Child(Inactive(name), "Doll1");
+            if (chain != null) doll.AddComponent(chain);
         }
     }
 
@@ -152,6 +223,8 @@ public class Player
 
     static string Click(string name, string message, object arg)
     {
+        var held = Engine.Objects.Where(o => o.name == name).ToArray();
+        if (held.Length > 0 && !held.Any(o => o.activeInHierarchy)) return name + " is hidden: the press is ignored";
         var go = GameObject.Find(name);
         var button = go.components.OfType<tk2dButton>().FirstOrDefault();
         var uiButton = go.components.OfType<Button>().FirstOrDefault();
