@@ -114,21 +114,26 @@ public class DancingTests : Game
         Assert.Equal("FinalDance", Player.BuildList[Application.loadedLevel]);
     }
 
-    [Fact]
-    public void BalletAndCasualStepsEndAtTheSixthCount()
+    [Theory]
+    [InlineData(6, "Ballet")]
+    [InlineData(7, "Casual")]
+    public void BalletAndCasualStepsEndAtTheSixthCountWithOnlyTheChosenDollsChain(int dance, string steps)
     {
-        var ballet = Get<AnimBallet>("Doll1");
-        for (int i = 0; i < 4; i++) ballet.ResetDoll();
-        Assert.Equal("BalletStep5", Get<Animator>("Doll1").state);
+        GameManager.Instance.Dances = dance;
+        Load("Dancing");
+        Do("wait 2.1");
+        Assert.Equal(steps + "Step1", Get<Animator>("Doll1").state);
+        for (int i = 2; i <= 5; i++)
+        {
+            Do("send Doll1 ResetDoll");
+            Assert.Equal(steps + "Step" + i, Get<Animator>("Doll1").state);
+        }
         Assert.Equal(6, GameManager.Instance.OnceMore);
-        ballet.ResetDoll();
-        Assert.Equal("BalletIdle", Get<Animator>("Doll1").state);
+        Do("send Doll1 ResetDoll", "wait 1.7");
+        Assert.Equal(steps + "Idle", Get<Animator>("Doll1").state);
         Assert.Equal(2, GameManager.Instance.DanceFinal);
-
-        var casual = Get<AnimCasual>("Doll1");
-        for (int i = 0; i < 4; i++) casual.ResetDoll();
-        Assert.Equal("CasualStep5", Get<Animator>("Doll1").state);
-        Assert.Equal(6, GameManager.Instance.DanceFinal);
+        Assert.Equal(4.25f, Find("NextGo").transform.localPosition.x, 2);
+        Assert.DoesNotContain("Error", log.ToString());
     }
 }
 
@@ -152,8 +157,9 @@ public class FinalDanceTests : Game
         Do("wait 2");
         Assert.Equal("BalletStep1", Get<Animator>("Doll1").state);
 
-        var ballet = Get<AnimBallet>("Doll1");
-        for (int i = 0; i < 5; i++) ballet.ResetDoll();
+        Do("send Doll1 ResetDoll");
+        Assert.Equal("BalletStep2", Get<Animator>("Doll1").state);
+        for (int i = 0; i < 4; i++) Do("send Doll1 ResetDoll");
         Assert.Equal("BalletIdle", Get<Animator>("Doll1").state);
         Assert.Equal(1, GameManager.Instance.Dances);
         Assert.Equal(1, GameManager.Instance.DanceFinal);
@@ -166,6 +172,9 @@ public class FinalDanceTests : Game
     [Fact]
     public void AFilmFinaleEndsAtTheFifthCount()
     {
+        GameManager.Instance.Dances = 5;
+        Load("FinalDance");
+        Do("wait 0.1");
         for (int i = 0; i < 3; i++) Do("send Doll1 ResetDoll2");
         Assert.Equal("FilmStep4", Get<Animator>("Doll1").state);
         Assert.Equal(5, GameManager.Instance.DanceFinal);

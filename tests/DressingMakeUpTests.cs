@@ -10,10 +10,12 @@ public class DressingTests : Game
         Do("wait 0.1");
     }
 
+    void Claimed() => Do("click Claim Claim", "wait 1.2");
+
     [Fact]
     public void ClaimAddsTwoHundredCoinsAndFreesTheBars()
     {
-        Get<Button>("Btn1").interactable = false;
+        Assert.Equal("Btn1 is not enabled: the press is ignored", Do("click Btn1 DressUp 1"));
         Do("click Claim Claim", "wait 0.1");
         Assert.Equal(200, PlayerPrefs.GetInt("TotalCoins"));
         Assert.Equal("200", Get<tk2dTextMesh>("CoinText").text);
@@ -26,6 +28,7 @@ public class DressingTests : Game
     public void ABarShowsItsSavedLocks()
     {
         PlayerPrefs.SetInt("D3lock10", 1);
+        Claimed();
         Do("click Btn3 DressUp 3");
         Assert.True(Get<Button>("D10").interactable);
         Assert.Equal(0f, Get<Image>("lock10").color.a);
@@ -38,17 +41,18 @@ public class DressingTests : Game
     [Fact]
     public void UnlockingChargesByTierAndSavesTheSlot()
     {
+        Claimed();
         PlayerPrefs.SetInt("TotalCoins", 200);
         Do("click Btn2 DressUp 2", "click lock2 Unlocking 2");
         Assert.Equal(170, PlayerPrefs.GetInt("TotalCoins"));
         Assert.Equal(1, PlayerPrefs.GetInt("D2lock2"));
         Assert.True(Get<Button>("D2").interactable);
-        Do("click lock6 Unlocking 6", "click lock10 Unlocking 10");
+        Do("click lock6 Unlocking 6", "click Btn3 DressUp 3", "click lock10 Unlocking 10");
         Assert.Equal(10, PlayerPrefs.GetInt("TotalCoins"));
-        Assert.Equal(1, PlayerPrefs.GetInt("D2lock10"));
+        Assert.Equal(1, PlayerPrefs.GetInt("D3lock10"));
 
         Do("click lock3 Unlocking 3", "wait 0.2");
-        Assert.Equal(0, PlayerPrefs.GetInt("D2lock3"));
+        Assert.Equal(0, PlayerPrefs.GetInt("D3lock3"));
         Assert.Equal(1f, Find("NotCoins").transform.localScale.x, 2);
         Do("wait 1.7");
         Assert.Equal(0f, Find("NotCoins").transform.localScale.x, 2);
@@ -57,7 +61,9 @@ public class DressingTests : Game
     [Fact]
     public void ClothesSetSpritesAndTypesThenNextGoLoadsTheMakeUp()
     {
-        Do("click D3 DressingStart 3", "click D7 DressingStart2 7", "wait 1");
+        foreach (var slot in new[] { "D1lock3", "D2lock7", "D2lock8", "D3lock12" }) PlayerPrefs.SetInt(slot, 1);
+        Claimed();
+        Do("click Btn1 DressUp 1", "click D3 DressingStart 3", "click Btn2 DressUp 2", "click D7 DressingStart2 7", "wait 1");
         Assert.Equal(3, GameManager.Instance.ShirtType);
         Assert.Equal("Dress3/Body", Get<SpriteRenderer>("Body").sprite.name);
         Assert.Equal(9, GameManager.Instance.PentType);
@@ -66,7 +72,7 @@ public class DressingTests : Game
         Assert.Equal(10, GameManager.Instance.PentType);
         Assert.Equal(0f, Find("NextGo").transform.localPosition.x);
 
-        Do("click D12 DressingStart9 12", "wait 1");
+        Do("click Btn3 DressUp 3", "click D12 DressingStart9 12", "wait 1");
         Assert.Equal(12, GameManager.Instance.SendelType);
         Assert.Equal("D9s/L102", Get<SpriteRenderer>("LeftShoe").sprite.name);
         Assert.Same(Find("D12").transform, Find("Box").transform.parent);
@@ -85,10 +91,19 @@ public class MakeUpTests : Game
         Do("wait 0.1");
     }
 
+    /// <summary>Opens the bar with the category tab, which the scene table leaves to Find.</summary>
+    void Open(int bar) => Do("click Tab" + bar + " DressUp " + bar, "wait 0.3");
+
     [Fact]
     public void EachPickerSetsItsSpriteAndChoiceAndAllSixBringNextGoToTheStudio()
     {
-        Do("click D2 MakeUpStart 2", "click D3 MakeUpStart2 3", "click D4 MakeUpStart3 4", "click D5 MakeUpStart4 5", "click D6 MakeUpStart5 6");
+        foreach (var slot in new[] { "M1lock2", "M2lock3", "M3lock4", "M4lock5", "M5lock6" }) PlayerPrefs.SetInt(slot, 1);
+        string[] pickers = { "MakeUpStart", "MakeUpStart2", "MakeUpStart3", "MakeUpStart4", "MakeUpStart5" };
+        for (int bar = 1; bar <= 5; bar++)
+        {
+            Open(bar);
+            Do("click D" + (bar + 1) + " " + pickers[bar - 1] + " " + (bar + 1));
+        }
         Assert.Equal("Necleses/Nec2", Get<SpriteRenderer>("Necles").sprite.name);
         Assert.Equal("Earing/Ear3", Get<SpriteRenderer>("Earing2").sprite.name);
         Assert.Equal("Stickers/St4", Get<SpriteRenderer>("Sticker").sprite.name);
@@ -98,6 +113,7 @@ public class MakeUpTests : Game
         Do("wait 1");
         Assert.Equal(0f, Find("NextGo").transform.localPosition.x);
 
+        Open(6);
         Do("click D1 MakeUpStart6 1", "wait 1");
         Assert.Equal("D6s/Lip1", Get<SpriteRenderer>("Lips").sprite.name);
         Assert.Equal(1f, Get<SpriteRenderer>("Lips").color.a);
@@ -112,9 +128,8 @@ public class MakeUpTests : Game
     public void ABarShowsItsSavedLocksOnceItHasMovedIn()
     {
         PlayerPrefs.SetInt("M4lock3", 1);
-        Do("click Btn4 DressUp 4");
+        Open(4);
         Assert.Equal(4, GameManager.Instance.BarNum);
-        Do("wait 0.3");
         Assert.True(Named("Btn4").activeSelf);
         Assert.False(Named("Btn1").activeSelf);
         Assert.Equal(0f, Get<Image>("lock3").color.a);
@@ -122,14 +137,24 @@ public class MakeUpTests : Game
     }
 
     [Fact]
-    public void UnlockingChargesAndSavesUnderTheOpenBar()
+    public void UnlockingChargesAndSavesUnderTheOpenBarWhoseOwnSlotsAloneTakePresses()
     {
-        PlayerPrefs.SetInt("TotalCoins", 100);
-        Do("click Btn2 DressUp 2", "wait 0.3", "click lock5 Unlocking 5", "wait 0.1");
-        Assert.Equal(40, PlayerPrefs.GetInt("TotalCoins"));
-        Assert.Equal(1, PlayerPrefs.GetInt("M2lock5"));
-        Assert.Equal("40", Get<tk2dTextMesh>("CoinText").text);
+        PlayerPrefs.SetInt("TotalCoins", 200);
+        Assert.Equal("lock5 is hidden: the press is ignored", Do("click lock5 Unlocking 5"));
+        Open(1);
+        Do("click lock5 Unlocking 5", "wait 0.1");
+        Assert.Equal(140, PlayerPrefs.GetInt("TotalCoins"));
+        Assert.Equal(1, PlayerPrefs.GetInt("M1lock5"));
+        Assert.Equal("140", Get<tk2dTextMesh>("CoinText").text);
         Assert.Equal(0f, Find("Price5").transform.localScale.x);
+
+        Open(6);
+        Assert.False(Get<Button>("D5").interactable);
+        Do("click lock5 Unlocking 5");
+        Assert.Equal(80, PlayerPrefs.GetInt("TotalCoins"));
+        Assert.Equal(1, PlayerPrefs.GetInt("M6lock5"));
+        Open(1);
+        Assert.Equal("lock5 is not enabled: the press is ignored", Do("click lock5 Unlocking 5"));
     }
 
     [Fact]
@@ -142,8 +167,7 @@ public class MakeUpTests : Game
         Assert.Contains("You Have Been Rewarded 100 coins !", log.ToString());
         Assert.False(Named("offerWallButton").activeSelf);
 
-        Do("click offerWallButton ShowRewardedVideo", "wait 0.1");
-        Assert.Equal(100, PlayerPrefs.GetInt("TotalCoins"));
+        Assert.Equal("offerWallButton is hidden: the press is ignored", Do("click offerWallButton ShowRewardedVideo"));
         Do("wait 2");
         Assert.True(Named("offerWallButton").activeSelf);
     }

@@ -77,8 +77,8 @@ public class FinalSceneTests : Game
 public class BalloonTests : Game
 {
     public BalloonTests()
+        : base("Scene5")
     {
-        Load("Scene5");
     }
 
     static void Score(int points) => Get<SceneFive>("SceneFive").ScoreCounter = points;

@@ -16,11 +16,11 @@ public abstract class Game
     protected readonly Player player;
     protected readonly StringWriter log = new StringWriter();
 
-    protected Game()
+    protected Game(string scene = "MainMenu")
     {
         typeof(GameManager).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         Console.SetOut(log);
-        player = new Player();
+        player = new Player(scene);
     }
 
     /// <summary>Runs the command lines and returns what they answered.</summary>

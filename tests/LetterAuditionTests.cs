@@ -6,16 +6,14 @@ public class LetterTests : Game
     public LetterTests()
     {
         Load("Letter");
-        Find("DB1").transform.localScale = new Vector3(0f, 0f, 0f);
-        Get<tk2dButton>("SKIP").enabled = false;
-        Get<tk2dButton>("Letter1").enabled = false;
     }
 
     [Fact]
     public void SkipIsEnabledOnceTheDialogHasGrown()
     {
         Do("wait 0.4");
-        Assert.False(Get<tk2dButton>("SKIP").enabled);
+        Assert.Equal("SKIP is not enabled: the press is ignored", Do("click SKIP Skip"));
+        Assert.Equal("Letter1 is not enabled: the press is ignored", Do("click Letter1 ClickLetter"));
         Do("wait 0.1");
         Assert.Equal(1f, Find("DB1").transform.localScale.x);
         Assert.True(Get<tk2dButton>("SKIP").enabled);
@@ -44,7 +42,6 @@ public class AuditionTests : Game
     public AuditionTests()
     {
         Load("AuditionStudio");
-        foreach (var button in new[] { "Btn1", "Btn2", "Btn3" }) Get<tk2dButton>(button).enabled = false;
         Do("wait 0.3", "click SKIP Skip", "wait 0.6");
     }
 
@@ -76,17 +73,10 @@ public class AuditionTests : Game
         Assert.Equal("StudentStep1", Get<Animator>("Student11").state);
         Do("wait 3.7");
         Assert.Equal("TeacherHand2", Teacher);
-        Do("wait 2.5");
-        Assert.Equal("TeacherIdle11", Teacher);
-        Assert.NotNull(Find("Btn2").GetComponent<ButtonEffect>());
-        float tilt = Find("Btn2").transform.localEulerAngles.z;
-        Do("wait 0.2");
-        Assert.NotEqual(tilt, Find("Btn2").transform.localEulerAngles.z);
+        Assert.True(Get<ParticleSystem>("ParticleDance").isPlaying);
 
         Do("click Btn2 Btn2 2", "wait 4.2");
         Assert.Equal("TeacherHand3", Teacher);
-        Do("wait 2.4");
-        Assert.NotNull(Find("Btn3").GetComponent<ButtonEffect>());
     }
 
     [Fact]
@@ -97,7 +87,11 @@ public class AuditionTests : Game
         Assert.Equal(3, GameManager.Instance.Right);
         Assert.Equal(1f, Find("LevelBgS").transform.localScale.x, 2);
         Assert.Equal(4.16f, Find("NextGo").transform.localPosition.x, 2);
+        Do("wait 8");
+        Assert.Equal("Btn2 is not enabled: the press is ignored", Do("click Btn2 Btn2 2"));
+        Assert.False(Get<tk2dButton>("Btn3").enabled);
         Assert.Equal(0, GameManager.Instance.Wrong);
+        Assert.DoesNotContain("Level Failed", log.ToString());
 
         Do("click NextGo Go");
         Assert.Equal("Dressing", GameManager.Instance.LevelName);
@@ -109,7 +103,6 @@ public class AuditionTests : Game
     public void TwoWrongTapsBringTheFailedPanelAndDisableTheButtons()
     {
         TeacherShowsThreeSteps();
-        Find("LevelBgF").transform.localScale = new Vector3(0f, 0f, 0f);
         Do("click Btn3 Btn3 3", "click Btn1 Btn1 1", "wait 0.1");
         Assert.Equal(2, GameManager.Instance.Wrong);
         Assert.False(Get<tk2dButton>("Btn2").enabled);

@@ -51,9 +51,7 @@ public class MainMenuTests : Game
         Do("click PlayButton Next", "wait 0.1");
         Assert.Same(bgSound, Find("BgSound"));
 
-        Do("key Escape");
-        Get<AudioSource>("s_bg").Play();
-        Do("wait 0.1");
+        Do("key Escape", "wait 0.1");
         Assert.True(Get<AudioSource>("s_bg2").isPlaying);
         Assert.False(Get<AudioSource>("s_bg").isPlaying);
     }

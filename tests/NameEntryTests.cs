@@ -74,7 +74,8 @@ public class NameEntryTests : Game
     public void NextAndBackStepTheRowsWithinTheirLimits()
     {
         EnterNameAndAge();
-        Do("click Back1 Back1", "wait 0.5");
+        Assert.Contains("not enabled", Do("click Back1 Back1"));
+        Do("click Next1 Next1", "wait 0.5", "click Back1 Back1", "wait 0.5", "click Back1 Back1", "wait 0.5");
         Assert.Equal(1, GameManager.Instance.Country);
         Assert.Equal(-17.95f, Find("Countries").transform.localPosition.x, 2);
 
@@ -96,7 +97,7 @@ public class NameEntryTests : Game
         EnterNameAndAge();
         Do("click Next1 Next1", "wait 0.1");
         Assert.Contains("ignored", Do("click Rounded ClickGo"));
-        Do("click Back2 Back2", "wait 0.1");
+        Do("click Next2 Next2", "wait 0.1");
 
         Assert.Equal("", Do("click Rounded ClickGo"));
         Assert.Equal("BTCMLoading", Player.BuildList[Application.loadedLevel]);
