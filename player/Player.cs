@@ -196,7 +196,9 @@ public class Player
             case "click" when words.Length is 3 or 4:
                 return Click(words[1], words[2], arg);
             case "send" when words.Length is 3 or 4:
-                GameObject.Find(words[1]).SendMessage(words[2], arg);
+                var target = Held(words[1]);
+                if (target == null) return words[1] + ": not in the scene, nothing is sent";
+                target.SendMessage(words[2], arg);
                 Engine.FlushLoad();
                 return "";
             case "key" when words.Length == 2:
@@ -243,10 +245,14 @@ public class Player
         return "";
     }
 
-    /// <summary>What the object (the active one of that name, else an inactive one) shows.</summary>
+    /// <summary>The active object of that name, else an inactive one; null when the scene holds none.</summary>
+    static GameObject Held(string name) =>
+        Engine.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy) ?? Engine.Objects.FirstOrDefault(o => o.name == name);
+
+    /// <summary>What the object shows.</summary>
     static string Show(string name)
     {
-        var go = Engine.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy) ?? Engine.Objects.FirstOrDefault(o => o.name == name);
+        var go = Held(name);
         if (go == null) return name + ": not in the scene";
         var t = go.transform;
         var parts = new List<string>

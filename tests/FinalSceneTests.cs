@@ -101,6 +101,8 @@ public class BalloonTests : Game
     [Fact]
     public void TapsRaiseTheScore()
     {
+        Assert.Equal("red(Clone): not in the scene, nothing is sent", Do("send \"red(Clone)\" OnMouseDown"));
+        Assert.Empty(Clones());
         Do("wait 5.1");
         var balloon = Clones()[0];
         Do("send \"" + balloon.name + "\" OnMouseDown", "wait 0.1");
