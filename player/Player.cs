@@ -103,6 +103,7 @@ public class Player
                 var script = objects[i].AddComponent(type);
                 if (script is SceneThree three) three.countries = Named("Countries");
                 if (script is SceneFive five) five.Balloons = new[] { Balloon("red"), Balloon("purple") };
+                if (script is OfferWall wall) wall.EnabeOfferWall = true;
                 FillFields(script);
             }
     }

@@ -145,7 +145,7 @@ public class AuditionStudio : MonoBehaviour
 		}
 
 		check2 = true;
-		GameObject.Find("Student11").GetComponent<Animator>().Play("Student11");
+		GameObject.Find("Student11").GetComponent<Animator>().Play("StudentStep2");
 		iTween.Stop(GameObject.Find("Btn2"));
 		GameObject.Find("Btn2").GetComponent<tk2dButton>().enabled =false;
 		Invoke("StudentIdle3",2.7f);

@@ -58,7 +58,13 @@ public class Drag : MonoBehaviour
                         if (newWorldPosition.y < GameObject.Find("bBottom").transform.GetComponent<Renderer>().bounds.max.y)
                         {
                             // Removing Drag stops this object from being dragged again, and its
-                            // OnMouseUp will not snap it back to oldPos.
+                            // OnMouseUp will not snap it back to oldPos, so the drop ends the drag
+                            // here: the cursor shows again and the up event fires.
+                            Cursor.visible = true;
+                            if (ActionUpEvent != null)
+                            {
+                                ActionUpEvent();
+                            }
                             Destroy(gameObject.GetComponent<Drag>());
                             gameObject.transform.DOMove(new Vector3(0.13f, -1.3f), 0.5f).SetEase(Ease.Linear);
 

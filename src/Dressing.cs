@@ -95,9 +95,8 @@ public class Dressing : MonoBehaviour {
         
         GameObject.Find("task").GetComponent<AudioSource>().Play();
         // The tests are strict and run in order. With 120 coins and num 2, the first branch
-        // charges 30. With 50 coins and num 6, no branch matches, so nothing is bought and no
-        // message appears. With exactly 30 coins, neither the 30 branch nor the "< 30" branch
-        // runs.
+        // charges 30. With 50 coins and num 6, or exactly 30 coins, no branch buys, so the
+        // not-enough-coins message appears.
         if (PlayerPrefs.GetInt("TotalCoins") > 30 && num <= 4)
         {
             // Hiding is done by scaling to zero rather than deactivating. GameObject.Find cannot
@@ -149,7 +148,7 @@ public class Dressing : MonoBehaviour {
             }
             print(PlayerPrefs.GetInt("D" + GameManager.Instance.BarNum + "lock" + num));
         }
-        else if (PlayerPrefs.GetInt("TotalCoins") < 30)
+        else
         {
             iTween.ScaleTo(GameObject.Find("NotCoins"), iTween.Hash("x", 1f, "y", 1f, "time", .1f, "isLocal", true, "easeType", iTween.EaseType.easeOutElastic, "oncomplete", string.Empty, "oncompletetarget", this.gameObject));
             // The popup stays up for 1.7 s before NotEnoughCoins shrinks it.

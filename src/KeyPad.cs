@@ -18,8 +18,8 @@ public class KeyPad : MonoBehaviour
     bool Naming; 
         bool Ages;
     public GameObject NameToShow;
-    bool check;
-    bool check2;
+    static bool check;
+    static bool check2;
     void Start()
     {
         check = false;
@@ -228,7 +228,8 @@ public class KeyPad : MonoBehaviour
     /// </summary>
     private void Update()
     {
-        // The check flag keeps this from adding another component every frame.
+        // The check flags are shared by all the keys, so Enter gets one component, not one a
+        // key, and not another every frame.
         if (GameManager.Instance.EnterCounter >= 4 && !check)
         {
 

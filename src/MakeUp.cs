@@ -638,13 +638,13 @@ public class MakeUp : MonoBehaviour {
 		// objects.
 		if (no == 1) {
 			Necles.SetActive(true);
-			GameObject.Find("task2").GetComponent<AudioSource>().Play();
+			GameObject.Find("task1").GetComponent<AudioSource>().Play();
 			GameObject.Find("Necles").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Necleses/Nec1");
 			
 		}
 		if (no == 2) {
 			Necles.SetActive(true);
-			GameObject.Find("task1").GetComponent<AudioSource>().Play();
+			GameObject.Find("task2").GetComponent<AudioSource>().Play();
 			// If the sprite path is missing, Resources.Load returns null and the necklace shows no
 			// sprite.
 			GameObject.Find("Necles").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("Necleses/Nec2");
@@ -1093,7 +1093,7 @@ public class MakeUp : MonoBehaviour {
 
             print((PlayerPrefs.GetInt(("M" + GameManager.Instance.BarNum + "lock" + num))));
         }
-        else if (PlayerPrefs.GetInt("TotalCoins") < 30)
+        else
         {
             iTween.ScaleTo(GameObject.Find("NotCoins"), iTween.Hash("x", 1f, "y", 1f, "time", 0.1f, "isLocal", true, "easeType", iTween.EaseType.easeOutElastic, "oncomplete", "", "oncompletetarget", gameObject));
             // The popup is shrunk again 1.7 seconds later by NotEnoughCoins; the method name in

@@ -65,7 +65,7 @@ public class OfferWall : MonoBehaviour {
 	}
 	void OnRewardedVideoLoaded()
 	{
-	 offerWallButton.SetActive(true);
+	 offerWallButton.SetActive(EnabeOfferWall);
 	}
 	private IEnumerator CheckRewardedVideo()
 	{

@@ -26,7 +26,7 @@ public class SceneOne : MonoBehaviour
     void Update()
     {
         //Back buttton Listener
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             Application.LoadLevel(Application.loadedLevel - 1);
         }

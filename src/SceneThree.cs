@@ -48,8 +48,9 @@ public class SceneThree : MonoBehaviour
         });
 
         // The limit is checked before the move, so the last step can end past it. For example, x =
-        // -1.95 passes the check and moves to 0.05.
-        if (GameObject.Find("Countries").transform.localPosition.x < -0.4f)
+        // -1.95 passes the check and moves to 0.05. A tap while the row still moves is ignored, so
+        // the row stays on its 2-unit steps.
+        if (GameObject.Find("Countries").transform.localPosition.x < -0.4f && iTween.Count(GameObject.Find("Countries")) == 0)
         {
             iTween.MoveTo(GameObject.Find("Countries"), iTween.Hash(
              "x", (float)(GameObject.Find("Countries").transform.localPosition.x + 2),
@@ -72,7 +73,7 @@ public class SceneThree : MonoBehaviour
 
         // This is the far end of the countries row. If the row's length changes, this limit and
         // the -0.4 limit must change too.
-        if (GameObject.Find("Countries").transform.localPosition.x > -17.95f)
+        if (GameObject.Find("Countries").transform.localPosition.x > -17.95f && iTween.Count(GameObject.Find("Countries")) == 0)
         {
             iTween.MoveTo(GameObject.Find("Countries"), iTween.Hash(
                 "x", (float)(GameObject.Find("Countries").transform.localPosition.x - 2),
@@ -102,7 +103,7 @@ public class SceneThree : MonoBehaviour
         {
         });
         // The dances row uses its own limits, -0.32 and -11.93, and stays at y = -0.8.
-        if (GameObject.Find("Dances").transform.localPosition.x < -0.32f)
+        if (GameObject.Find("Dances").transform.localPosition.x < -0.32f && iTween.Count(GameObject.Find("Dances")) == 0)
         {
             iTween.MoveTo(GameObject.Find("Dances"), iTween.Hash(
             "x", (float)(GameObject.Find("Dances").transform.localPosition.x + 2),
@@ -121,7 +122,7 @@ public class SceneThree : MonoBehaviour
     {
         check2 = true;
 
-        if (GameObject.Find("Dances").transform.localPosition.x > -11.93f)
+        if (GameObject.Find("Dances").transform.localPosition.x > -11.93f && iTween.Count(GameObject.Find("Dances")) == 0)
         {
             iTween.MoveTo(GameObject.Find("Dances"), iTween.Hash(
                 "x", (float)(GameObject.Find("Dances").transform.localPosition.x - 2),

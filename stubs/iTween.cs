@@ -1,6 +1,6 @@
-// Replacement for iTween's MoveTo, ScaleTo, RotateTo and Stop, which no package registry serves.
-// Hash keys are read without regard to case; an axis not given keeps its value; time is 1 s when
-// not given. A new tween of the same kind on an object replaces its running one, pingPong runs
+// Replacement for iTween's MoveTo, ScaleTo, RotateTo, Count and Stop, which no package registry
+// serves. Hash keys are read without regard to case; an axis not given keeps its value; time is 1 s
+// when not given. A new tween of the same kind on an object replaces its running one, pingPong runs
 // back and forth until Stop, and oncomplete is sent by name to oncompletetarget at the end.
 // Left out: the other tweens, paths, speed, the other eases and loop types.
 using System;
@@ -43,6 +43,15 @@ public static class iTween
 
     public static void RotateTo(GameObject target, Hashtable args) =>
         Run(target, "rotate", args, () => target.transform.localEulerAngles, v => target.transform.localEulerAngles = v);
+
+    /// <summary>How many tweens the object has running.</summary>
+    public static int Count(GameObject target)
+    {
+        int count = 0;
+        foreach (var key in running.Keys)
+            if (key.Item1 == target) count++;
+        return count;
+    }
 
     /// <summary>Ends the object's tweens without completing them.</summary>
     public static void Stop(GameObject target)

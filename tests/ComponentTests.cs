@@ -26,8 +26,10 @@ public class ComponentTests : Game
     {
         var heart = Draggable();
         Input.mousePosition = new Vector3(0.2f, 0.1f);
+        Assert.False(Cursor.visible);
         Do("send Heart OnMouseDrag", "wait 0.5");
         Assert.Null(heart.GetComponent<Drag>());
+        Assert.True(Cursor.visible);
         Assert.Equal(0.13f, heart.transform.position.x, 2);
         Assert.Equal(-1.3f, heart.transform.position.y, 2);
         Assert.Equal(1f, Indicator("ind2").color.a);
@@ -112,7 +114,10 @@ public class ComponentTests : Game
     {
         Load(scene);
         int level = Application.loadedLevel;
-        Do("wait 0.1", "key Escape");
+        Do("wait 0.1");
+        Input.Hold(KeyCode.Escape);
+        Do("wait 0.1");
+        Input.Release();
         Assert.Equal(level - 1, Application.loadedLevel);
     }
 

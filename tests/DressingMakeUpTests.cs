@@ -170,5 +170,10 @@ public class MakeUpTests : Game
         Assert.Equal("offerWallButton is hidden: the press is ignored", Do("click offerWallButton ShowRewardedVideo"));
         Do("wait 2");
         Assert.True(Named("offerWallButton").activeSelf);
+
+        Load("MakeUp");
+        Named("OfferWall").GetComponent<OfferWall>().EnabeOfferWall = false;
+        Do("wait 2.1");
+        Assert.False(Named("offerWallButton").activeSelf);
     }
 }

@@ -75,7 +75,9 @@ public class AuditionTests : Game
         Assert.Equal("TeacherHand2", Teacher);
         Assert.True(Get<ParticleSystem>("ParticleDance").isPlaying);
 
-        Do("click Btn2 Btn2 2", "wait 4.2");
+        Do("click Btn2 Btn2 2");
+        Assert.Equal("StudentStep2", Get<Animator>("Student11").state);
+        Do("wait 4.2");
         Assert.Equal("TeacherHand3", Teacher);
     }
 

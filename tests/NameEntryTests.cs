@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -53,6 +54,7 @@ public class NameEntryTests : Game
         Type("A");
         Do("wait 0.3");
         Assert.True(Find("Enter").transform.localScale.x > 1.01f);
+        Assert.Single(Find("Enter").components.OfType<ScaleBtnEffect>());
         Type("Enter");
         Do("wait 0.5");
         Assert.Equal(1f, Find("Enter").transform.localScale.x);
@@ -78,6 +80,9 @@ public class NameEntryTests : Game
         Do("click Next1 Next1", "wait 0.5", "click Back1 Back1", "wait 0.5", "click Back1 Back1", "wait 0.5");
         Assert.Equal(1, GameManager.Instance.Country);
         Assert.Equal(-17.95f, Find("Countries").transform.localPosition.x, 2);
+        Do("click Next1 Next1", "wait 0.2", "click Next1 Next1", "wait 0.5");
+        Assert.Equal(2, GameManager.Instance.Country);
+        Assert.Equal(-15.95f, Find("Countries").transform.localPosition.x, 2);
 
         for (int i = 0; i < 10; i++) Do("click Next1 Next1", "wait 0.5");
         Assert.Equal(10, GameManager.Instance.Country);

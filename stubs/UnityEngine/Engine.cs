@@ -91,6 +91,7 @@ namespace UnityEngine
             foreach (var s in live)
                 if (s.Runs && s.started) Call(s, "LateUpdate");
             frames++;
+            Input.EndFrame();
             jobPhase = false;
             FlushLoad();
         }

@@ -36,15 +36,24 @@ namespace UnityEngine
     public static class Input
     {
         static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
+        static readonly HashSet<KeyCode> down = new HashSet<KeyCode>();
         static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 
         public static Vector3 mousePosition { get; internal set; }
 
         public static bool GetKey(KeyCode key) => held.Contains(key);
 
+        /// <summary>True only in the first frame that the key is held.</summary>
+        public static bool GetKeyDown(KeyCode key) => down.Contains(key);
+
         public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out var value) ? value : 0f;
 
-        internal static void Hold(KeyCode key) => held.Add(key);
+        internal static void Hold(KeyCode key)
+        {
+            if (held.Add(key)) down.Add(key);
+        }
+
+        internal static void EndFrame() => down.Clear();
 
         internal static void SetAxis(string axisName, float value) => axes[axisName] = value;
 
@@ -53,6 +62,7 @@ namespace UnityEngine
         internal static void Clear()
         {
             held.Clear();
+            down.Clear();
             axes.Clear();
             mousePosition = default;
         }
