@@ -618,10 +618,10 @@ public class FinalScene2 : MonoBehaviour
         GameObject.Find("Particle1").GetComponent<ParticleSystem>().Play();
         // Random.Range with int arguments excludes the upper bound, so Score is always 8 or 9. The
         // "{0:00}" format pads to two digits, so 8 is shown as "08".
-        GameObject.Find("Score").GetComponent<tk2dTextMesh>().text = (string.Format("{0:00}", Random.Range(8, 10) ));
+        GameObject.Find("Score").GetComponent<tk2dTextMesh>().text = string.Format("{0:00}", Random.Range(8, 10));
         // Same rule as above: Score2 is always 5 or 6, shown as "05" or "06". Widening either
         // range means raising the exclusive upper bound by one.
-        GameObject.Find("Score2").GetComponent<tk2dTextMesh>().text = (string.Format("{0:00}", Random.Range(5, 7)));
+        GameObject.Find("Score2").GetComponent<tk2dTextMesh>().text = string.Format("{0:00}", Random.Range(5, 7));
         // Invoke also looks Winning up by name, so a rename stops the sequence here. The 3s delay
         // is the time the score stays on screen.
         Invoke("Winning", 3.0f);
@@ -685,7 +685,7 @@ public class FinalScene2 : MonoBehaviour
 
         // The name is written when the certificate opens. It shows whatever GameManager holds at
         // that moment, so the value must be set before this scene reaches this step.
-        GameObject.Find("Name").GetComponent<tk2dTextMesh>().text = GameManager.Instance.concatNameFinal.ToString();
+        GameObject.Find("Name").GetComponent<tk2dTextMesh>().text = GameManager.Instance.concatNameFinal;
         GameObject.Find("task").GetComponent<AudioSource>().Play();
         GameObject.Find("ParticleFinal").GetComponent<ParticleSystem>().Play();
         GameObject.Find("Cheering2").GetComponent<AudioSource>().Play();

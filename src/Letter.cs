@@ -43,8 +43,8 @@ public class Letter : MonoBehaviour
     {
         // NextGo slides in local space to this point over 0.8 seconds, after a one-second pause.
         iTween.MoveTo(GameObject.Find("NextGo"), iTween.Hash(
-         "x", (float)4.16,
-         "y", (float)-2.59,
+         "x", 4.16f,
+         "y", -2.59f,
          "time", 0.8f,
          "delay", 1f,
          "isLocal", true,

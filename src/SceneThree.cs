@@ -53,7 +53,7 @@ public class SceneThree : MonoBehaviour
         if (GameObject.Find("Countries").transform.localPosition.x < -0.4f && iTween.Count(GameObject.Find("Countries")) == 0)
         {
             iTween.MoveTo(GameObject.Find("Countries"), iTween.Hash(
-             "x", (float)(GameObject.Find("Countries").transform.localPosition.x + 2),
+             "x", GameObject.Find("Countries").transform.localPosition.x + 2,
              "y", 0f,
              "islocal", true,
              "time", 0.4f,
@@ -76,7 +76,7 @@ public class SceneThree : MonoBehaviour
         if (GameObject.Find("Countries").transform.localPosition.x > -17.95f && iTween.Count(GameObject.Find("Countries")) == 0)
         {
             iTween.MoveTo(GameObject.Find("Countries"), iTween.Hash(
-                "x", (float)(GameObject.Find("Countries").transform.localPosition.x - 2),
+                "x", GameObject.Find("Countries").transform.localPosition.x - 2,
                 "y", 0f,
                 "islocal", true,
                 "time", 0.4f,
@@ -106,7 +106,7 @@ public class SceneThree : MonoBehaviour
         if (GameObject.Find("Dances").transform.localPosition.x < -0.32f && iTween.Count(GameObject.Find("Dances")) == 0)
         {
             iTween.MoveTo(GameObject.Find("Dances"), iTween.Hash(
-            "x", (float)(GameObject.Find("Dances").transform.localPosition.x + 2),
+            "x", GameObject.Find("Dances").transform.localPosition.x + 2,
             "y", -0.8f,
             "islocal", true,
             "time", 0.4f,
@@ -125,7 +125,7 @@ public class SceneThree : MonoBehaviour
         if (GameObject.Find("Dances").transform.localPosition.x > -11.93f && iTween.Count(GameObject.Find("Dances")) == 0)
         {
             iTween.MoveTo(GameObject.Find("Dances"), iTween.Hash(
-                "x", (float)(GameObject.Find("Dances").transform.localPosition.x - 2),
+                "x", GameObject.Find("Dances").transform.localPosition.x - 2,
                 "y", -0.8f,
                 "islocal", true,
                 "time", 0.4f,
