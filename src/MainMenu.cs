@@ -64,11 +64,11 @@ public class MainMenu : MonoBehaviour {
         // Unknown or Denied hide it. Any other status leaves it as it is.
         if (MoPubAndroid.CurrentConsentStatus == MoPubBase.Consent.Status.Consented)
         {
-            revokeConsent.gameObject.SetActive(true);
+            revokeConsent.SetActive(true);
         }
         else if (MoPubAndroid.CurrentConsentStatus == MoPubBase.Consent.Status.Unknown || MoPubAndroid.CurrentConsentStatus == MoPubBase.Consent.Status.Denied)
         {
-            revokeConsent.gameObject.SetActive(false);
+            revokeConsent.SetActive(false);
         }
 
     }

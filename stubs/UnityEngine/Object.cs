@@ -54,8 +54,6 @@ namespace UnityEngine
 
         public Transform transform { get; }
 
-        public GameObject gameObject => this;
-
         public GameObject(string name) : this(name, false)
         {
         }
