@@ -8,8 +8,7 @@ public class Rotstion : MonoBehaviour {
 	void Start () {
         // Starting from zero rotation, the object tilts to -rotationvalue and then ping-pongs to
         // +rotationvalue. For example, 15 swings between -15 and 15.
-        float imove = rotationvalue * -1;
-        gameObject.transform.Rotate(new Vector3(0f, 0f,imove));
+        gameObject.transform.Rotate(new Vector3(0f, 0f, -rotationvalue));
         iTween.RotateTo(gameObject,iTween.Hash("z",rotationvalue,"time",time,"looptype","pingpong","easetype",iTween.EaseType.linear));
 	}
 	

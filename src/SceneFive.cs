@@ -24,12 +24,11 @@ public class SceneFive : MonoBehaviour
     }
     IEnumerator waitfor2sec()
     {
-        iTween.MoveTo(GameObject.Find("D_intro"), iTween.Hash(new object[]
-        {
+        iTween.MoveTo(GameObject.Find("D_intro"), iTween.Hash(
         "x",0f,
         "y",0f,
-        "easetype",iTween.EaseType.easeOutBounce,
-        }));
+        "easetype",iTween.EaseType.easeOutBounce
+        ));
         yield return new WaitForSeconds(3f);
         GameObject.Find("D_intro").transform.DOScale(new Vector2(0f, 0f), 0.5f).SetEase(Ease.Linear);
         yield return new WaitForSeconds(1f);
