@@ -53,7 +53,6 @@ public class DanceStudio : MonoBehaviour {
 		// Both scene flags are written when the screen opens. Go later writes OnceMore = 2 before
 		// reloading, so other scenes can tell the first visit from a repeat.
 		GameManager.Instance.DanceFinal = 1;
-		GameManager.Instance.DanceFinal = 1;
 		GameManager.Instance.OnceMore = 1;
 		print("Value of issue"+GameManager.Instance.DanceFinal);
 
