@@ -28,7 +28,7 @@ public class GameManager
 
     public int questionCounter = 1;
     
-    public int i;
+    public int BalloonSpriteId;
     public int ShirtType;
     public int PentType;
     public int SendelType;

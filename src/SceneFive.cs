@@ -20,9 +20,9 @@ public class SceneFive : MonoBehaviour
     void Start()
     {
         InvokeRepeating("Spawning", 5f, 1f);
-        StartCoroutine(waitfor2sec());
+        StartCoroutine(ShowIntro());
     }
-    IEnumerator waitfor2sec()
+    IEnumerator ShowIntro()
     {
         iTween.MoveTo(GameObject.Find("D_intro"), iTween.Hash(
         "x",0f,
@@ -84,25 +84,25 @@ public class SceneFive : MonoBehaviour
     void Spawning()
     {
 
-        // Integer Range excludes the upper bound: n is 0–1 (prefab), r is 0–3 (colour) and i is
-        // 0–15.
+        // Integer Range excludes the upper bound: n is 0–1 (prefab), r is 0–3 (colour) and
+        // BalloonSpriteId is 0–15.
         int n = Random.Range(0, 2);
         int r = Random.Range(0, 4);
-        GameManager.Instance.i = Random.Range(0,16);
+        GameManager.Instance.BalloonSpriteId = Random.Range(0,16);
         // Remaps a few values: 4 becomes 3, 9 becomes 8 and 15 becomes 14.
-        if( GameManager.Instance.i==4 || GameManager.Instance.i==9 || GameManager.Instance.i==15 || GameManager.Instance.i==16)
+        if( GameManager.Instance.BalloonSpriteId==4 || GameManager.Instance.BalloonSpriteId==9 || GameManager.Instance.BalloonSpriteId==15 || GameManager.Instance.BalloonSpriteId==16)
         {
-            if(GameManager.Instance.i == 15)
+            if(GameManager.Instance.BalloonSpriteId == 15)
             {
-                GameManager.Instance.i = 14;
+                GameManager.Instance.BalloonSpriteId = 14;
             }
-            else if(GameManager.Instance.i == 16)
+            else if(GameManager.Instance.BalloonSpriteId == 16)
             {
-                GameManager.Instance.i = 17;
+                GameManager.Instance.BalloonSpriteId = 17;
             }
             else
             {
-                GameManager.Instance.i--;
+                GameManager.Instance.BalloonSpriteId--;
             }
         }
         // The x position is an integer from -4 to 3, and the balloon starts below the view at y
@@ -110,7 +110,7 @@ public class SceneFive : MonoBehaviour
         GameObject Clone = Instantiate(Balloons[n], new Vector2(Random.Range(-4,4), -5f), Quaternion.identity);
         if (n == 0)
         {
-            Clone.transform.GetChild(2).GetComponent<tk2dSprite>().spriteId = GameManager.Instance.i;
+            Clone.transform.GetChild(2).GetComponent<tk2dSprite>().spriteId = GameManager.Instance.BalloonSpriteId;
         }
         
         // Both arrays are indexed by r, so the upper and lower halves always get the same colour.
